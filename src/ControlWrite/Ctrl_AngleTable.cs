@@ -110,8 +110,7 @@ namespace ProbeAngleOperate.ControlWrite
 
             if (cSingleSquareList != null && cSingleSquareList.Count > 0)
             {
-                // color carries over between cells; the NU case paints with whatever colour the
-                // previous cell set, not always white.
+                // color is set by each case before it fills; the NU case always paints white.
                 Color color = Color.White;
                 CSingleSquare cSquare = null;
                 for (int i = 0; i < cSingleSquareList.RowNum; i++)
@@ -131,7 +130,7 @@ namespace ProbeAngleOperate.ControlWrite
                             switch (cSquare.SquareProper)
                             {
                                 case eSquareProper.NU:        //无用
-                                    g.FillRectangle(new SolidBrush(color), cSquare.SquareRec);
+                                    g.FillRectangle(Brushes.White, cSquare.SquareRec);
                                     break;
                                 case eSquareProper.OriginPoint:     //原点
                                     if (cSquare.IsPress)
@@ -143,8 +142,8 @@ namespace ProbeAngleOperate.ControlWrite
                                         color = Color.FromArgb(192, 192, 192);
                                     }
                                     strFormat.Alignment = StringAlignment.Center;
-                                    g.FillRectangle(new SolidBrush(color), cSquare.SquareRec);
-                                    g.DrawString(cSquare.GetDisplayName(), font, new SolidBrush(Color.Black), cSquare.SquareRec, strFormat);
+                                    using (SolidBrush brush = new SolidBrush(color)) g.FillRectangle(brush, cSquare.SquareRec);
+                                    g.DrawString(cSquare.GetDisplayName(), font, Brushes.Black, cSquare.SquareRec, strFormat);
                                     break;
                                 case eSquareProper.RowTitle:       //行头
                                     if (cSquare.IsPress)
@@ -156,8 +155,8 @@ namespace ProbeAngleOperate.ControlWrite
                                         color = Color.FromArgb(240, 240, 240);
                                     }
                                     strFormat.Alignment = StringAlignment.Far;
-                                    g.FillRectangle(new SolidBrush(color), cSquare.SquareRec);
-                                    g.DrawString(cSquare.GetDisplayName(), font, new SolidBrush(Color.Black), cSquare.SquareRec, strFormat);
+                                    using (SolidBrush brush = new SolidBrush(color)) g.FillRectangle(brush, cSquare.SquareRec);
+                                    g.DrawString(cSquare.GetDisplayName(), font, Brushes.Black, cSquare.SquareRec, strFormat);
                                     break;
                                 case eSquareProper.ColumnTitle:    //列头
                                     if (cSquare.IsPress)
@@ -169,8 +168,8 @@ namespace ProbeAngleOperate.ControlWrite
                                         color = Color.FromArgb(240, 240, 240);
                                     }
                                     strFormat.FormatFlags = StringFormatFlags.DirectionVertical;
-                                    g.FillRectangle(new SolidBrush(color), cSquare.SquareRec);
-                                    g.DrawString(cSquare.GetDisplayName(), font, new SolidBrush(Color.Black), cSquare.SquareRec, strFormat);
+                                    using (SolidBrush brush = new SolidBrush(color)) g.FillRectangle(brush, cSquare.SquareRec);
+                                    g.DrawString(cSquare.GetDisplayName(), font, Brushes.Black, cSquare.SquareRec, strFormat);
                                     break;
                                 case eSquareProper.Data:           //常规数据
                                     RectangleF rec1 = new RectangleF(cSquare.SquareRec.Location, cSquare.SquareRec.Size);
@@ -188,7 +187,7 @@ namespace ProbeAngleOperate.ControlWrite
 
                                         color = Color.FromArgb(255, 240, 224);
                                     }
-                                    g.FillRectangle(new SolidBrush(color), rec1);
+                                    using (SolidBrush brush = new SolidBrush(color)) g.FillRectangle(brush, rec1);
 
                                     if (cSquare.IsSelect)
                                     {
@@ -200,7 +199,7 @@ namespace ProbeAngleOperate.ControlWrite
                                         int iWidth = 1;
                                         RectangleF rect = new RectangleF(cSquare.SquareRec.X + i_W,
                                             cSquare.SquareRec.Y + i_H, cSquare.SquareRec.Width - 2 * i_W, cSquare.SquareRec.Height - 2 * i_H);
-                                        g.FillRectangle(new SolidBrush(Color.FromArgb(0, 200, 0)), rect);
+                                        using (SolidBrush brush = new SolidBrush(Color.FromArgb(0, 200, 0))) g.FillRectangle(brush, rect);
                                         // Grown by one pixel so the bevel lines, white top and
                                         // left with grey bottom and right, sit just outside the
                                         // green square.
@@ -210,7 +209,7 @@ namespace ProbeAngleOperate.ControlWrite
                                     }
                                     break;
                                 default:
-                                    g.FillRectangle(new SolidBrush(Color.White), cSquare.SquareRec);
+                                    g.FillRectangle(Brushes.White, cSquare.SquareRec);
                                     break;
                             }
 
@@ -219,22 +218,26 @@ namespace ProbeAngleOperate.ControlWrite
                             Pen penBottom = new Pen(Color.LightGray, 1);
                             Pen penRight = new Pen(Color.LightGray,1);
                             
-                            // Thick black edges replace the light default edges; the replaced
-                            // default pens are not disposed.
+                            // Thick black edges replace the light default edges, whose pens are
+                            // disposed first.
                             if (cSquare.IsDisplayTop == true)
                             {
+                                penTop.Dispose();
                                 penTop = new Pen(Color.Black, 2);
                             }
                             if (cSquare.IsDisplayLeft == true)
                             {
+                                penLeft.Dispose();
                                 penLeft = new Pen(Color.Black, 2);
                             }
                             if (cSquare.IsDisplayBottom == true)
                             {
+                                penBottom.Dispose();
                                 penBottom = new Pen(Color.Black, 2);
                             }
                             if (cSquare.IsDisplayRight == true)
                             {
+                                penRight.Dispose();
                                 penRight = new Pen(Color.Black, 2);
                             }
                             PaintRectangleByLine(g, cSquare.SquareRec, penTop, penLeft, penBottom, penRight);
@@ -242,6 +245,8 @@ namespace ProbeAngleOperate.ControlWrite
                     }
                 }
             }
+            strFormat.Dispose();
+            font.Dispose();
         }
 
         private void Ctrl_AngleTable_SizeChanged(object sender, EventArgs e)

@@ -82,6 +82,8 @@ namespace ProbeAngleOperate.Model
         public CAngleAdjustResult Copy()
         {
             CAngleAdjustResult ka = new CAngleAdjustResult();
+            ka.FileNo = this.FileNo;
+            ka.ProbeNo = this.ProbeNo;
             #region 校准结果
             ka.FileName = this.FileName;
             ka.Name = this.Name;

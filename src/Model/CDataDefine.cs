@@ -64,7 +64,7 @@ namespace ProbeAngleOperate.Model
             // from 0 with step 7.5 gives row 3.
             if (Math.Abs(Math.IEEERemainder(AAngle - RowStart, RowIntervalNum)) < CPubData.dZero)
             {
-                rows = (int)Math.Abs((AAngle - RowStart) / RowIntervalNum) + 1;
+                rows = (int)Math.Round(Math.Abs((AAngle - RowStart) / RowIntervalNum)) + 1;
             }
             return rows;
         }
@@ -83,7 +83,7 @@ namespace ProbeAngleOperate.Model
             // Same test as for rows; -180 gives column 1 and 0 gives column 25 with step 7.5.
             if (Math.Abs(Math.IEEERemainder(BAngle - ColumnStart, ColumnIntervalNum)) < CPubData.dZero)
             {
-            	Columns = (int)Math.Abs((BAngle - ColumnStart)/ColumnIntervalNum) + 1;
+            	Columns = (int)Math.Round(Math.Abs((BAngle - ColumnStart)/ColumnIntervalNum)) + 1;
             }
             return Columns;
         }
@@ -185,7 +185,7 @@ namespace ProbeAngleOperate.Model
 
             x = Math.Sin(aAngle) * Math.Sin(bAngle + CPubData.dPI);
             y = Math.Sin(aAngle) * Math.Cos(bAngle + CPubData.dPI);
-            z = Math.Cos(aAngle);
+            z = flag * Math.Cos(aAngle);
 
             // Direction angles to each axis; Acos returns radians in 0..pi.
             cAngle.AngleX = Math.Acos(x);

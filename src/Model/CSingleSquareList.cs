@@ -547,7 +547,7 @@ namespace ProbeAngleOperate.Model
         /// <returns></returns>
         public bool SetSelectStateByStepDistance(double AStep, double BStep, double AFrom, double ATo, double ADistance, double BFrom, double BTo, double BDistance, bool isSelect)
         {
-            if (AStep <= 0.0 && BStep <= 0.0 && ADistance <= 0.0 && ADistance <= 0.0)
+            if (AStep <= 0.0 && BStep <= 0.0 && ADistance <= 0.0 && BDistance <= 0.0)
             {
                 return false;
             }

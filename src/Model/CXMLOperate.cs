@@ -229,10 +229,9 @@ namespace ProbeAngleOperate.Model
                     {
                         continue;
                     }
-                    // Cells with both Alpha and Beta below CPubData.dZero are written ahead of all
-                    // existing entries instead of being appended, so the saved order differs from
-                    // row/column scan order.
-                    if (cSquare.cAngle.Alpha < CPubData.dZero && cSquare.cAngle.Beta < CPubData.dZero)
+                    // The A0B0 cell, with Alpha and Beta within CPubData.dZero of zero, is written
+                    // ahead of all existing entries instead of being appended.
+                    if (System.Math.Abs(cSquare.cAngle.Alpha) < CPubData.dZero && System.Math.Abs(cSquare.cAngle.Beta) < CPubData.dZero)
                     {
                         isLater = false;
                     }

@@ -235,6 +235,9 @@ public class AngleWindowTests : IDisposable
         Click("CtrlBut_AddSingle");
         Assert.Equal(0, SelectedCount());
 
+        Get<TextBox>("CtruCTB_AAngle").Text = "14.9999999";
+        Click("CtrlBut_AddSingle");
+        Assert.True(Cell(15, -90).IsSelect);
         Get<TextBox>("CtruCTB_AAngle").Text = "15";
         Click("CtrlBut_AddSingle");
         Assert.True(Cell(15, -90).IsSelect);

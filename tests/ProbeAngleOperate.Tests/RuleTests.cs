@@ -54,7 +54,7 @@ public class RuleTests
         Assert.Equal(1, past.Radius);
         Assert.Equal(30 * Math.Sqrt(0.5), past.Zero_y, 9);
         Assert.Equal(-30 * Math.Sqrt(0.5), past.Zero_z, 9);
-        Assert.Equal(Math.PI / 4, past.AngleZ, 9);
+        Assert.Equal(3 * Math.PI / 4, past.AngleZ, 9);
         Assert.True(past.mark);
 
         Assert.False(CDataDefine.SetAngleSaveValues(new CAngleAdjustResult(), "NO_SUCH_PROBE"));
