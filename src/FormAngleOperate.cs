@@ -235,9 +235,9 @@ namespace ProbeAngleOperate
             }
 
             double leftStep = CPubData.ToDouble(CtruCTB_AStepDistance.Text);
-            // The end value is replaced by what GetMaxValueUnderTheTopName returns for this start,
+            // The end value is replaced by what GetMaxValueUnderTheTopValue returns for this start,
             // end and step, so the stored range can differ from the typed end.
-            double maxRight = CDataDefine.GetMaxValueUnderTheTopName(left, right, leftStep);
+            double maxRight = CDataDefine.GetMaxValueUnderTheTopValue(left, right, leftStep);
 
             double topValue = CPubData.ToDouble(CtruCTB_BFrom.Text);
             double bottomValue = CPubData.ToDouble(CtruCTB_BTo.Text);
@@ -246,7 +246,7 @@ namespace ProbeAngleOperate
                 return false;
             }
             double topStep = CPubData.ToDouble(CtruCTB_BStepDistance.Text);
-            double MaxBottomValue = CDataDefine.GetMaxValueUnderTheTopName(topValue, bottomValue, topStep);
+            double MaxBottomValue = CDataDefine.GetMaxValueUnderTheTopValue(topValue, bottomValue, topStep);
 
             // These shared range values are written only after both the A and B checks pass, so a
             // failed check leaves the previous range unchanged.

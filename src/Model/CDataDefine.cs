@@ -32,7 +32,7 @@ namespace ProbeAngleOperate.Model
         public static int Columns = 0;
 
         public static int RowNameWidthTimes = 2;
-        public static int ColumnNameHeghtTimes = 2;
+        public static int ColumnNameHeightTimes = 2;
 
         /// <summary>
         /// A轴或B轴的大小没有，则用该值替代
@@ -75,7 +75,7 @@ namespace ProbeAngleOperate.Model
         /// <returns></returns>
         public static int GetColumnByBAngle(double BAngle)
         {
-            int Columns = -1;
+            int columns = -1;
             if (BAngle == CDataDefine.NotAngle)
             {
                 return 0;
@@ -83,9 +83,9 @@ namespace ProbeAngleOperate.Model
             // Same test as for rows; -180 gives column 1 and 0 gives column 25 with step 7.5.
             if (Math.Abs(Math.IEEERemainder(BAngle - ColumnStart, ColumnIntervalNum)) < CPubData.dZero)
             {
-            	Columns = (int)Math.Round(Math.Abs((BAngle - ColumnStart)/ColumnIntervalNum)) + 1;
+            	columns = (int)Math.Round(Math.Abs((BAngle - ColumnStart)/ColumnIntervalNum)) + 1;
             }
-            return Columns;
+            return columns;
         }
 
         /// <summary>
@@ -104,7 +104,7 @@ namespace ProbeAngleOperate.Model
         /// <param name="end"></param>
         /// <param name="step"></param>
         /// <returns></returns>
-        public static double GetMaxValueUnderTheTopName(double start, double end, double step)
+        public static double GetMaxValueUnderTheTopValue(double start, double end, double step)
         {
             // Truncates to the last whole step not past end; start 0, end 100, step 7.5 gives
             // 97.5.

@@ -23,7 +23,7 @@ namespace ProbeAngleOperate.Model
         public double CenterZ;           //第五轴中心Z
         public string Date;              //安装时间
         public int Mark;                 //=1时：杆类型为直杆；否则是曲杆
-        public double SprobePAPR;        //偏置角度（用于四轴时）
+        public double SprobePARA;        //偏置角度（用于四轴时）
         public double StarPARAH;         //星形探针H参数
         public double StarPARAW;         //星形探针W参数
         public CInstallResult()
@@ -48,7 +48,7 @@ namespace ProbeAngleOperate.Model
             CenterZ = 0.0;
             Date = "00:00:00:00:00:00";
             Mark = 0;
-            SprobePAPR = 0.0;
+            SprobePARA = 0.0;
             StarPARAH = 0.0;
             StarPARAW = 0.0;
         }
@@ -72,7 +72,7 @@ namespace ProbeAngleOperate.Model
             ka.CenterZ = CenterZ;
             ka.Date = Date;
             ka.Mark = Mark;
-            ka.SprobePAPR = SprobePAPR;
+            ka.SprobePARA = SprobePARA;
             ka.StarPARAH = StarPARAH;
             ka.StarPARAW = StarPARAW;
 

@@ -54,9 +54,9 @@ namespace ProbeAngleOperate.Model
                 return squares.GetLength(1);
             }
         }
-        public void Add(int row, int length, CSingleSquare ThisObj)
+        public void Add(int row, int column, CSingleSquare ThisObj)
         {
-            this.squares[row, length] = ThisObj;
+            this.squares[row, column] = ThisObj;
         }
 
         public CSingleSquareList Copy()
@@ -574,9 +574,9 @@ namespace ProbeAngleOperate.Model
                     {
                         // A cell is picked when its angle lies within dZero of a whole number of
                         // distances from From; e.g. From 0, distance 15 picks 0, 15 and 30.
-                        double reaminA = Math.Abs(Math.IEEERemainder(singleSq.cAngle.Alpha - AFrom, ADistance));
-                        double reaminB = Math.Abs(Math.IEEERemainder(singleSq.cAngle.Beta - BFrom, BDistance));
-                        if (reaminA < CPubData.dZero && reaminB < CPubData.dZero)
+                        double remainA = Math.Abs(Math.IEEERemainder(singleSq.cAngle.Alpha - AFrom, ADistance));
+                        double remainB = Math.Abs(Math.IEEERemainder(singleSq.cAngle.Beta - BFrom, BDistance));
+                        if (remainA < CPubData.dZero && remainB < CPubData.dZero)
                         {
                             singleSq.SetSelectNoAddList(isSelect);
                         }

@@ -98,41 +98,41 @@ namespace ProbeAngleOperate.Model
             // Leaves a few pixels at the right and bottom so the last cells are not clipped.
             System.Drawing.RectangleF clientRectangle = new System.Drawing.RectangleF(rectangle.X, rectangle.Y, rectangle.Width - 3 * oneInterval, rectangle.Height - 2 * oneInterval);
             //开始显示
-            CSingleSquare singleSqare = null;
+            CSingleSquare singleSquare = null;
             // The title column is RowNameWidthTimes cells wide, so the width is split into
             // Columns-1 plus that many units; the height is split the same way.
             double allWidth = (double)clientRectangle.Width / (CDataDefine.Columns + CDataDefine.RowNameWidthTimes - 1);
-            double allHeigh = (double)clientRectangle.Height / (CDataDefine.Rows + CDataDefine.ColumnNameHeghtTimes - 1);
+            double allHeight = (double)clientRectangle.Height / (CDataDefine.Rows + CDataDefine.ColumnNameHeightTimes - 1);
 
             double rowNameWidth = allWidth * CDataDefine.RowNameWidthTimes;
-            double colNameHeight = allHeigh * CDataDefine.ColumnNameHeghtTimes;
+            double colNameHeight = allHeight * CDataDefine.ColumnNameHeightTimes;
 
             System.Drawing.RectangleF rec = new System.Drawing.RectangleF();
             for (int r = 0; r < this.cSingleSquareList.RowNum; r++)
             {
                 for (int c = 0; c < this.cSingleSquareList.ColumnNum; c++)
                 {
-                    singleSqare = this.cSingleSquareList[r, c];
-                    switch (singleSqare.SquareProper)
+                    singleSquare = this.cSingleSquareList[r, c];
+                    switch (singleSquare.SquareProper)
                     {
                         case eSquareProper.OriginPoint:
                             rec = new System.Drawing.RectangleF(clientRectangle.X, clientRectangle.Y, (float)rowNameWidth, (float)colNameHeight);
                             break;
                         case eSquareProper.RowTitle:
-                            rec = new System.Drawing.RectangleF(clientRectangle.X, (float)((r - 1) * (float)allHeigh + colNameHeight + clientRectangle.Y), (float)rowNameWidth, (float)allHeigh);
+                            rec = new System.Drawing.RectangleF(clientRectangle.X, (float)((r - 1) * (float)allHeight + colNameHeight + clientRectangle.Y), (float)rowNameWidth, (float)allHeight);
                             break;
                         case eSquareProper.ColumnTitle:
                             rec = new System.Drawing.RectangleF((float)((c - 1) * (float)allWidth + rowNameWidth + clientRectangle.X), clientRectangle.Y, (float)allWidth, (float)colNameHeight);
                             break;
                         case eSquareProper.Data:
-                            rec = new System.Drawing.RectangleF((float)((c - 1) * (float)allWidth + rowNameWidth + clientRectangle.X), (float)((r - 1) * (float)allHeigh + colNameHeight + clientRectangle.Y), (float)allWidth, (float)allHeigh);
+                            rec = new System.Drawing.RectangleF((float)((c - 1) * (float)allWidth + rowNameWidth + clientRectangle.X), (float)((r - 1) * (float)allHeight + colNameHeight + clientRectangle.Y), (float)allWidth, (float)allHeight);
                             break;
                         default:
                             break;
                     }
                     // Shrinks each cell by one pixel to leave a gap for grid lines.
                     rec = new System.Drawing.RectangleF(rec.X + 1, rec.Y + 1, rec.Width - 1, rec.Height - 1);
-                    singleSqare.SquareRec = rec;
+                    singleSquare.SquareRec = rec;
                 }
             }
         }

@@ -13,7 +13,7 @@ namespace ProbeAngleOperate.Model
     {
         protected IXMLFile CXMLFile1 = new CXMLFile();
 
-        //探针安装模patch数据的存储目录结构
+        //探针安装数据的存储目录结构
         protected string folderPath = Application.StartupPath + "\\TempFolder\\XML\\";
         protected string fileName = "INSTALL_RESULT.xml";
 
@@ -46,10 +46,10 @@ namespace ProbeAngleOperate.Model
             CInstallResult cInstall = null;
             for (int i = 0; i < nodes.Count; i++)
             {
-                GetSingleStallResult(nodes[i], ref cInstall);
+                GetSingleInstallResult(nodes[i], ref cInstall);
                 if (cInstall != null)
                 {
-                    // A copy is stored because GetSingleStallResult sets cInstall to a new object
+                    // A copy is stored because GetSingleInstallResult sets cInstall to a new object
                     // on each call.
                     CDataDefine.cInstallResultList.Add(cInstall.Copy());
                 }
@@ -62,7 +62,7 @@ namespace ProbeAngleOperate.Model
         /// <param name="node"></param>
         /// <param name="cInstall"></param>
         /// <returns></returns>
-        public bool GetSingleStallResult(System.Xml.XmlNode node, ref CInstallResult cInstall)
+        public bool GetSingleInstallResult(System.Xml.XmlNode node, ref CInstallResult cInstall)
         {
             if (node == null)
             {
@@ -90,7 +90,7 @@ namespace ProbeAngleOperate.Model
             cInstall.Date = node.SelectSingleNode("DATE").InnerText;
             cInstall.Mark = CPubData.ToInt(node.SelectSingleNode("MARK").InnerText);
 
-            cInstall.SprobePAPR = CPubData.ToDouble(node.SelectSingleNode("SPROBE_PARA").InnerText);
+            cInstall.SprobePARA = CPubData.ToDouble(node.SelectSingleNode("SPROBE_PARA").InnerText);
             cInstall.StarPARAH = CPubData.ToDouble(node.SelectSingleNode("STAR_PARA_H").InnerText);
             cInstall.StarPARAW = CPubData.ToDouble(node.SelectSingleNode("STAR_PARA_W").InnerText);
             return true;
@@ -306,18 +306,17 @@ namespace ProbeAngleOperate.Model
         }
 
         /// <summary>
-        /// FileName here is the element tag name; an empty name returns null, and AppendChild on
-        /// null then throws in the callers.
+        /// An empty node name returns null, and AppendChild on null then throws in the callers.
         /// </summary>
-        public System.Xml.XmlElement CreateNode(System.Xml.XmlDocument xmlDoc, string FileName, string Value)
+        public System.Xml.XmlElement CreateNode(System.Xml.XmlDocument xmlDoc, string NodeName, string Value)
         {
-            if (xmlDoc == null || string.IsNullOrEmpty(FileName))
+            if (xmlDoc == null || string.IsNullOrEmpty(NodeName))
             {
                 return null;
             }
-            System.Xml.XmlElement elemFileName = xmlDoc.CreateElement(FileName);  //文档节点
-            elemFileName.InnerText = Value;
-            return elemFileName;
+            System.Xml.XmlElement elemNode = xmlDoc.CreateElement(NodeName);  //文档节点
+            elemNode.InnerText = Value;
+            return elemNode;
         }
 
         /// <summary>

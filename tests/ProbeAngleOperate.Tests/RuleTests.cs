@@ -29,8 +29,8 @@ public class RuleTests
     [Fact]
     public void MaxValueUnderTheTop_IsTheLastWholeStep()
     {
-        Assert.Equal(97.5, CDataDefine.GetMaxValueUnderTheTopName(0, 100, 7.5));
-        Assert.Equal(180, CDataDefine.GetMaxValueUnderTheTopName(-180, 180, 7.5));
+        Assert.Equal(97.5, CDataDefine.GetMaxValueUnderTheTopValue(0, 100, 7.5));
+        Assert.Equal(180, CDataDefine.GetMaxValueUnderTheTopValue(-180, 180, 7.5));
     }
 
     static CAngleAdjustResult Saved(double a, double b, string probe)
