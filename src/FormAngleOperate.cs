@@ -190,7 +190,6 @@ namespace ProbeAngleOperate
         {
             // The tip text is set before any check, so a caller that gets false always has a
             // message to show, whether A or B failed.
-            TipInformation = "起始角不能大于终止角!";
             TipInformation = CPubData.LanguageInterface.GetFormToolTip(enumModuleName.DetectionModule.ToString(), enumToopTipKey.MsgAngleAddErr1.ToString(), "起始角不能大于终止角!");
             double left = CPubData.ToDouble(CtruCTB_AFrom.Text);
             double right = CPubData.ToDouble(CtruCTB_ATo.Text);
@@ -282,7 +281,7 @@ namespace ProbeAngleOperate
         /// </summary>
         public void Language_Load()
         {
-            CPubData.LanguageInterface.SetFormLanguage(this.Name.ToString(), this, CtrlTT_toolTip, CPubData.bIsWriteXml, true);
+            CPubData.LanguageInterface.SetFormLanguage(this.Name, this, CtrlTT_toolTip, CPubData.bIsWriteXml, true);
         }
         #endregion
 

@@ -41,7 +41,7 @@ namespace ProbeAngleOperate.ControlWrite
             List<Control> controllist = new List<Control>();
             controllist.Add(CtrlCMS_SetSelect);
 
-            CPubData.LanguageInterface.SetControlLanguage(this.Name.ToString(), controllist, CtrlTT_ToolTip, CPubData.bIsWriteXml);
+            CPubData.LanguageInterface.SetControlLanguage(this.Name, controllist, CtrlTT_ToolTip, CPubData.bIsWriteXml);
         }
 
         public void SetParameters(CSquareOperate cSquare)

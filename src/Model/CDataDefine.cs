@@ -202,7 +202,7 @@ namespace ProbeAngleOperate.Model
         public static void GetActAandB(ref double a, ref double b)
         {
             // Shifts b by a full turn and a by 360 times cos b, with b in degrees.
-            a = a + 360.0 * Math.Cos(b * CPubData.dPI / 180) + 0.0;
+            a = a + 360.0 * Math.Cos(b * CPubData.ANG);
             b = b + 360.0;
         }
     }

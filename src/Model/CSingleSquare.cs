@@ -154,8 +154,6 @@ namespace ProbeAngleOperate.Model
         public string GetDisplayName()
         {
             string name = "";
-            double aAngle = cAngle.Alpha;
-            double bAngle = cAngle.Beta;
             // Both axes at NotAngle give the corner label; one valid axis gives just that number.
             if (cAngle.Alpha == CDataDefine.NotAngle && cAngle.Beta == CDataDefine.NotAngle)
             {
@@ -171,7 +169,7 @@ namespace ProbeAngleOperate.Model
             }
             else if (cAngle.Alpha != CDataDefine.NotAngle && cAngle.Beta != CDataDefine.NotAngle)
             {
-                name = string.Format("{0}{1}{2}{3}", "A", aAngle, "B", bAngle);
+                name = string.Format("{0}{1}{2}{3}", "A", cAngle.Alpha, "B", cAngle.Beta);
             }
             return name;
         }

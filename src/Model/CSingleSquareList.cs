@@ -216,8 +216,7 @@ namespace ProbeAngleOperate.Model
             // Earlier press and border state is cleared so only the new press shows.
             this.ResetDefaultState(false);
             CSingleSquare sqTemp = null;
-            eSquareProper dElementSquareProper = square.SquareProper;
-            switch (dElementSquareProper)
+            switch (square.SquareProper)
             {
                 case eSquareProper.OriginPoint:
                     for (int r = 0; r < squares.GetLength(0); r++)
@@ -460,8 +459,7 @@ namespace ProbeAngleOperate.Model
             this.ResetDefaultState(false);
             CSingleSquare sqTemp = null;
             string name = "";
-            eSquareProper dElementSquareProper = square.SquareProper;
-            switch (dElementSquareProper)
+            switch (square.SquareProper)
             {
                 case eSquareProper.OriginPoint:
                     CDataDefine.AngleNameList.Clear();

@@ -264,8 +264,8 @@ namespace ProbeAngleOperate.Model
 
             System.Xml.XmlElement elem = xmlDoc.CreateElement(FileName);  //角度文档节点
             elem.AppendChild(CreateNode(xmlDoc, "ID", Id.ToString()));
-            elem.AppendChild(CreateNode(xmlDoc, "FILE_NAME", FileName.ToString()));
-            elem.AppendChild(CreateNode(xmlDoc, "NAME", cAngle.Name.ToString()));
+            elem.AppendChild(CreateNode(xmlDoc, "FILE_NAME", FileName));
+            elem.AppendChild(CreateNode(xmlDoc, "NAME", cAngle.Name));
             elem.AppendChild(CreateNode(xmlDoc, "R", cAngle.Radius.ToString()));
             elem.AppendChild(CreateNode(xmlDoc, "A", cAngle.Alpha.ToString()));
             elem.AppendChild(CreateNode(xmlDoc, "B", cAngle.Beta.ToString()));
@@ -278,7 +278,7 @@ namespace ProbeAngleOperate.Model
             elem.AppendChild(CreateNode(xmlDoc, "SHAPE_ERROR", cAngle.Shape_Error.ToString()));
             elem.AppendChild(CreateNode(xmlDoc, "REPEAT_ERROR", cAngle.Repeat_Error.ToString()));
             elem.AppendChild(CreateNode(xmlDoc, "LENGTH", cAngle.Len.ToString()));
-            elem.AppendChild(CreateNode(xmlDoc, "DATE", cAngle.sTime.ToString()));
+            elem.AppendChild(CreateNode(xmlDoc, "DATE", cAngle.sTime));
             elem.AppendChild(CreateNode(xmlDoc, "MARK", cAngle.mark.ToString()));
             elem.AppendChild(CreateNode(xmlDoc, "GUNH", cAngle.Gun_Height.ToString()));
             elem.AppendChild(CreateNode(xmlDoc, "ANGLEX", cAngle.AngleX.ToString()));
@@ -290,7 +290,7 @@ namespace ProbeAngleOperate.Model
             elem.AppendChild(CreateNode(xmlDoc, "CYL_BALL", "0"));
             elem.AppendChild(CreateNode(xmlDoc, "THERO_DIA", cAngle.TheoryDia.ToString()));
             elem.AppendChild(CreateNode(xmlDoc, "ADJUSTMODE", cAngle.AdjustMode.ToString()));
-            elem.AppendChild(CreateNode(xmlDoc, "CURUCCNAME", cAngle.curUccName.ToString()));
+            elem.AppendChild(CreateNode(xmlDoc, "CURUCCNAME", cAngle.curUccName));
             if (IsLater)
             {
                 node.AppendChild(elem);
