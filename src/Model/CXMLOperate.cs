@@ -49,8 +49,7 @@ namespace ProbeAngleOperate.Model
                 GetSingleInstallResult(nodes[i], ref cInstall);
                 if (cInstall != null)
                 {
-                    // A copy is stored because GetSingleInstallResult sets cInstall to a new object
-                    // on each call.
+                    // The shared list keeps a copy of each entry read.
                     CDataDefine.cInstallResultList.Add(cInstall.Copy());
                 }
             }
